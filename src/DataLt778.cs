@@ -3095,11 +3095,11 @@ namespace LT778
             }
             catch (Exception ex)
             {
-                // After an exception the method still returns tempData, filled up to the field
-                // that failed, rather than null. Only a header mismatch yields null. This box does
-                // not go through ShowMessageBox, so its text and title are the same in either
-                // language.
+                // After an exception the method returns null, like a header mismatch, so the
+                // partly filled tempData is never applied. This box does not go through
+                // ShowMessageBox, so its text and title are the same in either language.
                 MessageBox.Show("读取文件时出错: " + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
             }
 
             // 返回加载的数据
