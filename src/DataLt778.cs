@@ -2677,10 +2677,10 @@ namespace LT778
                     SaveIntArray(writer, EUCTCSSDCSDecode);
                     SaveIntArray(writer, EUCTCSSDCSEncode);
 
-                    // Of the EU settings, only TSQ, Busy, RBTone, ScanSkip, NBANL, RBLock and
-                    // ValidGroup go into the file, and the reader expects exactly this list.
-                    // Adding an EU array here means adding the matching ReadByteArray at the same
-                    // position.
+                    // Here only TSQ, Busy, RBTone, ScanSkip, NBANL, RBLock and ValidGroup of the
+                    // EU settings go into the file; the others follow the prompt data at the end.
+                    // The reader expects exactly this list. Adding an EU array here means adding
+                    // the matching ReadByteArray at the same position.
                     SaveByteArray(writer, EUTSQ);
                     SaveByteArray(writer, EUBusy);
 
@@ -2795,6 +2795,19 @@ namespace LT778
                     SaveByteArray(writer, RBsoundtime778data7);
                     SaveByteArray(writer, RBsoundtime778data8);
 
+                    // The EU settings that the EU block above leaves out come last, so a file
+                    // saved without them still reads and an older reader ignores them.
+                    SaveByteArray(writer, EUAMFM);
+                    SaveByteArray(writer, EURep);
+                    SaveByteArray(writer, EUAMPower);
+                    SaveByteArray(writer, EUFMPower);
+                    SaveByteArray(writer, EUAMFMLock);
+                    SaveByteArray(writer, EUREPEnable);
+                    SaveByteArray(writer, EUAMLow);
+                    SaveByteArray(writer, EUAMMiddle);
+                    SaveByteArray(writer, EUFMLow);
+                    SaveByteArray(writer, EUFMMiddle);
+                    SaveByteArray(writer, EUFMHigh);
                 }
                 // 保存当前文件路径
                 currentFilePath778 = filePath;
@@ -2984,8 +2997,8 @@ namespace LT778
                     ReadIntArray(reader, tempData.EUCTCSSDCSDecode);
                     ReadIntArray(reader, tempData.EUCTCSSDCSEncode);
 
-                    // The same EU subset that SaveToFile778 writes, in the same order: TSQ, Busy,
-                    // RBTone, ScanSkip, NBANL, RBLock, then ValidGroup.
+                    // The same EU subset that SaveToFile778 writes here, in the same order: TSQ,
+                    // Busy, RBTone, ScanSkip, NBANL, RBLock, then ValidGroup. The rest come last.
                     ReadByteArray(reader, tempData.EUTSQ);
                     ReadByteArray(reader, tempData.EUBusy);
 
@@ -3091,6 +3104,23 @@ namespace LT778
                     ReadByteArray(reader, tempData.RBsoundtime778data6);
                     ReadByteArray(reader, tempData.RBsoundtime778data7);
                     ReadByteArray(reader, tempData.RBsoundtime778data8);
+
+                    // The rest of the EU settings, absent from files saved before they were added;
+                    // those keep the TempData778 defaults.
+                    if (reader.BaseStream.Position < reader.BaseStream.Length)
+                    {
+                        ReadByteArray(reader, tempData.EUAMFM);
+                        ReadByteArray(reader, tempData.EURep);
+                        ReadByteArray(reader, tempData.EUAMPower);
+                        ReadByteArray(reader, tempData.EUFMPower);
+                        ReadByteArray(reader, tempData.EUAMFMLock);
+                        ReadByteArray(reader, tempData.EUREPEnable);
+                        ReadByteArray(reader, tempData.EUAMLow);
+                        ReadByteArray(reader, tempData.EUAMMiddle);
+                        ReadByteArray(reader, tempData.EUFMLow);
+                        ReadByteArray(reader, tempData.EUFMMiddle);
+                        ReadByteArray(reader, tempData.EUFMHigh);
+                    }
                 }
             }
             catch (Exception ex)

@@ -67,6 +67,10 @@ namespace LT778.Tests
             data.M10Frequencytable[1] = "28.00500";
             data.HFTSQ[399] = 7;
             data.EUFrequencytable[239] = "27.99000";
+            data.EUAMFM[0] = 0;
+            data.EUAMFMLock[0] = 2;
+            data.EUREPEnable[319] = 1;
+            data.EUFMHigh[160] = 0;
             data.Beep[0] = 0;
             data.EmbeddedInformatiON3 = "LT778";
             data.SetRBAudioRate778Data2(Enumerable.Repeat((byte)9, 16).ToArray());
@@ -90,6 +94,7 @@ namespace LT778.Tests
             Assert.Equal("28.00500", data.M10Frequencytable[1]);
             Assert.Equal(7, data.HFTSQ[399]);
             Assert.Equal("27.99000", data.EUFrequencytable[239]);
+            Assert.Equal(new byte[] { 0, 2, 1, 0 }, new[] { data.EUAMFM[0], data.EUAMFMLock[0], data.EUREPEnable[319], data.EUFMHigh[160] });
             Assert.Equal(0, data.Beep[0]);
             Assert.Equal("LT778", data.EmbeddedInformatiON3);
             Assert.All(data.GetRBAudioRate778Data2(), b => Assert.Equal(9, b));
@@ -132,6 +137,11 @@ namespace LT778.Tests
         {
             Boxes778(() => new DataLt778().SaveToFile778(path));
             byte[] bytes = File.ReadAllBytes(path);
+            // a file saved without the eleven trailing EU arrays still opens
+            File.WriteAllBytes(path, bytes.Take(bytes.Length - 11 * 320).ToArray());
+            Assert.Empty(Boxes778(() => form.OpenFile778(path)));
+            Assert.Equal(path, data.currentFilePath778);
+
             File.WriteAllBytes(path, bytes.Take(bytes.Length / 2).ToArray());
 
             Assert.Equal(new[] { "错误" }, Boxes778(() => form.OpenFile778(path)));
