@@ -17,10 +17,10 @@ namespace LT778
 
         public int Mode;
         private static DataLt778 instance;
-        public string EmbeddedInformatiON1;
-        public string EmbeddedInformatiON2;
-        public string EmbeddedInformatiON3;
-        public string EmbeddedInformatiON4;
+        public string EmbeddedInformation1;
+        public string EmbeddedInformation2;
+        public string EmbeddedInformation3;
+        public string EmbeddedInformation4;
 
         public string currentFilePath778;
         /// <summary>
@@ -735,10 +735,10 @@ namespace LT778
 
             // Empty rather than null, which matches what SaveToFile778 writes and what ReadString
             // returns for an empty entry.
-            EmbeddedInformatiON1 = "";
-            EmbeddedInformatiON2 = "";
-            EmbeddedInformatiON3 = "";
-            EmbeddedInformatiON4 = "";
+            EmbeddedInformation1 = "";
+            EmbeddedInformation2 = "";
+            EmbeddedInformation3 = "";
+            EmbeddedInformation4 = "";
         }
         //初始化启动页面针对字段初始化
         public void InitializeStoragedlwz(byte[] storage, byte m, int qs, int js)
@@ -2533,10 +2533,10 @@ namespace LT778
             Array.Copy(tempData.InitialChannel, InitialChannel, InitialChannel.Length);
 
             // Strings are immutable, so sharing the references with tempData is enough.
-            EmbeddedInformatiON1 = tempData.EmbeddedInformatiON1;
-            EmbeddedInformatiON2 = tempData.EmbeddedInformatiON2;
-            EmbeddedInformatiON3 = tempData.EmbeddedInformatiON3;
-            EmbeddedInformatiON4 = tempData.EmbeddedInformatiON4;
+            EmbeddedInformation1 = tempData.EmbeddedInformation1;
+            EmbeddedInformation2 = tempData.EmbeddedInformation2;
+            EmbeddedInformation3 = tempData.EmbeddedInformation3;
+            EmbeddedInformation4 = tempData.EmbeddedInformation4;
 
             // Copied into the existing arrays, so RBAudioRate778DataChanged and
             // RBsoundtime778dataChanged do not fire even though the prompt data changes.
@@ -2764,12 +2764,12 @@ namespace LT778
                     SaveByteArray(writer, InitialChannel);
 
                     // Writing EmbeddedInformation
-                    writer.Write(EmbeddedInformatiON1 ?? "");
+                    writer.Write(EmbeddedInformation1 ?? "");
                     // The four strings follow InitialChannel and come before the prompt data. A
                     // null is written as "", so a reload never yields null here.
-                    writer.Write(EmbeddedInformatiON2 ?? "");
-                    writer.Write(EmbeddedInformatiON3 ?? "");
-                    writer.Write(EmbeddedInformatiON4 ?? "");
+                    writer.Write(EmbeddedInformation2 ?? "");
+                    writer.Write(EmbeddedInformation3 ?? "");
+                    writer.Write(EmbeddedInformation4 ?? "");
 
 
                     // Writing RBAudioRate data
@@ -3078,12 +3078,12 @@ namespace LT778
                     ReadByteArray(reader, tempData.InitialChannel);
 
                     // Reading EmbeddedInformation
-                    tempData.EmbeddedInformatiON1 = reader.ReadString();
+                    tempData.EmbeddedInformation1 = reader.ReadString();
                     // The four strings are read back in the order they were written after
                     // InitialChannel.
-                    tempData.EmbeddedInformatiON2 = reader.ReadString();
-                    tempData.EmbeddedInformatiON3 = reader.ReadString();
-                    tempData.EmbeddedInformatiON4 = reader.ReadString();
+                    tempData.EmbeddedInformation2 = reader.ReadString();
+                    tempData.EmbeddedInformation3 = reader.ReadString();
+                    tempData.EmbeddedInformation4 = reader.ReadString();
 
                     // Reading RBAudioRate data
                     ReadByteArray(reader, tempData.RBAudioRate778Data1);

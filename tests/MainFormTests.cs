@@ -72,7 +72,7 @@ namespace LT778.Tests
             data.EUREPEnable[319] = 1;
             data.EUFMHigh[160] = 0;
             data.Beep[0] = 0;
-            data.EmbeddedInformatiON3 = "LT778";
+            data.EmbeddedInformation3 = "LT778";
             data.SetRBAudioRate778Data2(Enumerable.Repeat((byte)9, 16).ToArray());
             Assert.Equal(new[] { "提示" }, Boxes778(() => form.SaveFile778(path)));
 
@@ -96,7 +96,7 @@ namespace LT778.Tests
             Assert.Equal("27.99000", data.EUFrequencytable[239]);
             Assert.Equal(new byte[] { 0, 2, 1, 0 }, new[] { data.EUAMFM[0], data.EUAMFMLock[0], data.EUREPEnable[319], data.EUFMHigh[160] });
             Assert.Equal(0, data.Beep[0]);
-            Assert.Equal("LT778", data.EmbeddedInformatiON3);
+            Assert.Equal("LT778", data.EmbeddedInformation3);
             Assert.All(data.GetRBAudioRate778Data2(), b => Assert.Equal(9, b));
             Assert.Equal(1, data.EUAMFMLock[40]);
             Assert.Equal(path, data.currentFilePath778);
