@@ -1267,82 +1267,52 @@ namespace LT778
         private string[] GetFrequenciesFor10MA()
         {
             //28.0-28.195
-            double startFrequency =28;
-               double increment = 0.005;
-
-            return GenerateFrequencies(startFrequency, increment);
+            return GenerateFrequencies(28, 0.005);
         }
         private string[] GetFrequenciesFor10MB()
         {
             //28.2-28.395
-            double startFrequency = 28.2;
-            double increment = 0.005;
-
-            return GenerateFrequencies(startFrequency, increment);
+            return GenerateFrequencies(28.2, 0.005);
         }
         private string[] GetFrequenciesFor10MC()
         {
             //28.4-28.595
-            double startFrequency = 28.4;
-            double increment = 0.005;
-
-            return GenerateFrequencies(startFrequency, increment);
+            return GenerateFrequencies(28.4, 0.005);
         }
         private string[] GetFrequenciesFor10MD()
         {
             //28.6-28.795
-            double startFrequency = 28.6;
-            double increment = 0.005;
-
-            return GenerateFrequencies(startFrequency, increment);
+            return GenerateFrequencies(28.6, 0.005);
         }
         private string[] GetFrequenciesFor10ME()
         {
             //28.8-28.995
-            double startFrequency = 28.8;
-            double increment = 0.005;
-
-            return GenerateFrequencies(startFrequency, increment);
+            return GenerateFrequencies(28.8, 0.005);
         }
         private string[] GetFrequenciesFor10MF()
         {
             //29.0-29.195
-            double startFrequency = 29.0;
-            double increment = 0.005;
-
-            return GenerateFrequencies(startFrequency, increment);
+            return GenerateFrequencies(29.0, 0.005);
         }
         private string[] GetFrequenciesFor10MG()
         {
             //29.2-29.395
-            double startFrequency = 29.2;
-            double increment = 0.005;
-
-            return GenerateFrequencies(startFrequency, increment);
+            return GenerateFrequencies(29.2, 0.005);
         }
         private string[] GetFrequenciesFor10MH()
         {
             //29.4-29.595
-            double startFrequency = 29.4;
-            double increment = 0.005;
-
-            return GenerateFrequencies(startFrequency, increment);
+            return GenerateFrequencies(29.4, 0.005);
         }
         private string[] GetFrequenciesFor10MI()
         {
             //29.6-29.795
-            double startFrequency = 29.6;
-            double increment = 0.005;
-
-            return GenerateFrequencies(startFrequency, increment);
+            return GenerateFrequencies(29.6, 0.005);
         }
         private string[] GetFrequenciesFor10ML()
         {
             //29.8-29.995
-            double startFrequency = 29.8;
-            double increment = 0.005;
-
-            return GenerateFrequencies(startFrequency, increment);
+            return GenerateFrequencies(29.8, 0.005);
         }
 
         /// <summary>
