@@ -398,7 +398,7 @@ namespace LT778
             //串口手柄部分
             //1、 VFO-ME模式部分
             //VFO-ME model part
-            InitializeStoragestring1(VFOMEMFrequencytable, GetFrequenciesForVFOEME(), 0, 9);
+            InitializeStoragestring1(VFOMEMFrequencytable, GetFrequenciesForVFOMEM(), 0, 9);
             //2、 1、10M部分
             //2、 1.10M
 
@@ -776,7 +776,7 @@ namespace LT778
             
         }
         //原来的字段部分
-        private string[] GetFrequenciesForVFOEME()
+        private string[] GetFrequenciesForVFOMEM()
         {
             // Nine entries, one per VFOMEM slot. Entries 1 to 8 are channels 1, 4, 9, 12, 19, 22,
             // 30 and 40 of the EU table; entry 0 is outside that table.
